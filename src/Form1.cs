@@ -93,8 +93,8 @@ namespace Sample4
 
             OneToMany<User, User, UserGroup, vGroupOfUser> u2gOneToMany1 = new OneToMany<User, User, UserGroup, vGroupOfUser>("UserID");
 
-            // This lookup relies on the name matching only the user just inserted.
-            u2gOneToMany1.LoadOne("[Name] = @Name", "New User");
+            // Loads the user just inserted by the ID that Insert set, as other users may share its name.
+            u2gOneToMany1.LoadOne("[ID] = @ID", user1.ID);
 
             UserGroup u2g = u2gOneToMany1.CreateNewRelationEntity();
             u2g.GroupID = 1;

@@ -63,6 +63,8 @@ namespace Sample4.Tests
         [Fact]
         public void TestAllShowsNewUserWithPermissionsThenDeletesItAndItsLinks()
         {
+            // A "New User" left over from an earlier click must stay; each click deletes only its own.
+            Query("INSERT INTO [User] ([Name], [Age]) VALUES ('New User', 18)");
             for (int click = 0; click < 2; click++)
             {
                 string[] parts = Click("btnTestAll");
@@ -70,7 +72,8 @@ namespace Sample4.Tests
                 Assert.Equal("New User", XElement.Parse(parts[0]).Element("Name").Value);
                 Assert.Equal(new[] { "8", "10" }, Ids(parts[1], "vPermissionOfUser"));
             }
-            Assert.Equal(2L, Query("SELECT COUNT(*) FROM [User]"));
+            Assert.Equal(3L, Query("SELECT COUNT(*) FROM [User]"));
+            Assert.Equal(3L, Query("SELECT [ID] FROM [User] WHERE [Name] = 'New User'"));
             Assert.Equal(3L, Query("SELECT COUNT(*) FROM [UserGroup]"));
             Assert.Equal(3L, Query("SELECT COUNT(*) FROM [PermissionOfUser]"));
         }
